@@ -1,0 +1,4 @@
+public class SQLiteDBHelper
+{
+    public static string dbPath = ""; //数据库连接
+}
