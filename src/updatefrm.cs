@@ -156,16 +156,17 @@ public partial class updatefrm :Form
     /// <returns></returns>
     public bool DownLoadFile(string URL, string Filename, System.Windows.Forms.ProgressBar Prog)
     {
-
+        System.Net.HttpWebResponse myrp = null;
+        System.IO.Stream so = null;
         try
         {
             System.Net.HttpWebRequest Myrq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(URL);
-            System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)Myrq.GetResponse();
+            myrp = (System.Net.HttpWebResponse)Myrq.GetResponse();
             long totalBytes = myrp.ContentLength;
-            Prog.Maximum = (int)totalBytes;
+            Prog.Maximum = (int)Math.Max(totalBytes, 0);
 
             System.IO.Stream st = myrp.GetResponseStream();
-            System.IO.Stream so = new System.IO.FileStream(Filename, System.IO.FileMode.Create);
+            so = new System.IO.FileStream(Filename, System.IO.FileMode.Create);
             long totalDownloadedByte = 0;
             byte[] by = new byte[1024];
             int osize = st.Read(by, 0, (int)by.Length);
@@ -175,7 +176,7 @@ public partial class updatefrm :Form
                 totalDownloadedByte = osize + totalDownloadedByte;
                 System.Windows.Forms.Application.DoEvents();
                 so.Write(by, 0, osize);
-                Prog.Value = (int)totalDownloadedByte;
+                Prog.Value = (int)Math.Min(totalDownloadedByte, Prog.Maximum);
 
 
                 osize = st.Read(by, 0, (int)by.Length);
@@ -187,6 +188,11 @@ public partial class updatefrm :Form
         catch (System.Exception ex)
         {
             throw ex;
+        }
+        finally
+        {
+            if (so != null) so.Close();
+            if (myrp != null) myrp.Close();
         }
 
     }
