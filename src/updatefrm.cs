@@ -169,7 +169,7 @@ public partial class updatefrm :Form
             so = new System.IO.FileStream(Filename, System.IO.FileMode.Create);
             long totalDownloadedByte = 0;
             byte[] by = new byte[1024];
-            int osize = st.Read(by, 0, (int)by.Length);
+            int osize = st.Read(by, 0, by.Length);
             Application.DoEvents();
             while (osize > 0)
             {
@@ -179,7 +179,7 @@ public partial class updatefrm :Form
                 Prog.Value = (int)Math.Min(totalDownloadedByte, Prog.Maximum);
 
 
-                osize = st.Read(by, 0, (int)by.Length);
+                osize = st.Read(by, 0, by.Length);
             }
             so.Close();
             st.Close();
