@@ -43,27 +43,27 @@ public partial class updatefrm :Form
         {
             try
             {
-                string 安装目录 = AppDomain.CurrentDomain.FriendlyName;
-                string 网站下载目录 = Class_all.gongneng + ".exe";
+                string 程序文件名 = AppDomain.CurrentDomain.FriendlyName;
+                string 新版本文件名 = Class_all.gongneng + ".exe";
 
 
                 try
                 {
-                    File.Delete(Class_all.str_软件运行目录 + 安装目录 + "bac");
+                    File.Delete(Class_all.str_软件运行目录 + 程序文件名 + "bac");
                 }
                 catch
                 { }
 
-                bool rs = DownLoadFile(Class_all.downurl + "update/" + Class_all.gongneng + "new.exe", Class_all.str_软件运行目录 + 网站下载目录, progressBar1); //下载更新文件
+                bool rs = DownLoadFile(Class_all.downurl + "update/" + Class_all.gongneng + "new.exe", Class_all.str_软件运行目录 + 新版本文件名, progressBar1); //下载更新文件
 
                 if (rs)
                 {
-                    Directory.Move(Class_all.str_软件运行目录 + 安装目录, Class_all.str_软件运行目录 + 安装目录 + "bac");
-                    Directory.Move(Class_all.str_软件运行目录 + 网站下载目录, Class_all.str_软件运行目录 + 安装目录);
+                    Directory.Move(Class_all.str_软件运行目录 + 程序文件名, Class_all.str_软件运行目录 + 程序文件名 + "bac");
+                    Directory.Move(Class_all.str_软件运行目录 + 新版本文件名, Class_all.str_软件运行目录 + 程序文件名);
                     try
                     {
-                        File.Delete(Class_all.str_软件运行目录 + 安装目录 + "bac");
-                        File.Delete(Class_all.str_软件运行目录 + 网站下载目录);
+                        File.Delete(Class_all.str_软件运行目录 + 程序文件名 + "bac");
+                        File.Delete(Class_all.str_软件运行目录 + 新版本文件名);
                     }
                     catch
                     { }
@@ -73,7 +73,7 @@ public partial class updatefrm :Form
                     Application.DoEvents();
                     Application.DoEvents();
                     Application.DoEvents();
-                    Process.Start(Class_all.str_软件运行目录 + 安装目录);
+                    Process.Start(Class_all.str_软件运行目录 + 程序文件名);
                     Application.DoEvents();
 
                     bool是否隐藏 = true;
@@ -119,13 +119,13 @@ public partial class updatefrm :Form
             else
             {
 
-                string 新版本下载文件目录 = Class_all.str_软件运行目录 + Class_all.gongneng+"_setup.exe";
+                string 新版本下载文件路径 = Class_all.str_软件运行目录 + Class_all.gongneng+"_setup.exe";
                 
-                bool rs = DownLoadFile(Class_all.downurl+"update/" + Class_all.gongneng + "new_setup.exe", 新版本下载文件目录, progressBar1);
+                bool rs = DownLoadFile(Class_all.downurl+"update/" + Class_all.gongneng + "new_setup.exe", 新版本下载文件路径, progressBar1);
                 if (rs)
                 {
                     MessageBox.Show("恭喜您！下载成功，点击确定立即安装最新版本", "提示");
-                    Process.Start(新版本下载文件目录);
+                    Process.Start(新版本下载文件路径);
                 }
                 else
                 {
